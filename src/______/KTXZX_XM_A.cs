@@ -6,7 +6,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using SUPPER_PRINT;
 using System.Data.SqlClient;
-using MES_SYSTEM.MESService;
 using System.Data;
 using DevExpress.XtraReports.UI;
 
