@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
+using 包装打标系统.report;
 
 namespace 包装打标系统.Tests
 {
@@ -144,7 +145,7 @@ namespace 包装打标系统.Tests
                     form.Show();
                     Ui.Type(form, "textEdit1", form.type == "KTX" ? pallet + "C" : pallet);
                     Assert.Single(Ui.Answering(() => form.buda.PerformClick()));
-                    Assert.NotNull(Ui.TakePreview());
+                    Assert.IsType(form.type == "KTX" ? typeof(katongxiang) : typeof(zhanban), Ui.TakePreview());
                 }
             }
         }
@@ -189,7 +190,7 @@ namespace 包装打标系统.Tests
                     form.Show();
                     Ui.Type(form, "textEdit1", form.type == "KTX" ? pallet + "C" : pallet);
                     Assert.Single(Ui.Answering(() => form.buda.PerformClick()));
-                    Assert.NotNull(Ui.TakePreview());
+                    Assert.IsType(form.type == "KTX" ? typeof(XMZX) : typeof(XMZB), Ui.TakePreview());
                 }
             }
         }
@@ -260,7 +261,7 @@ namespace 包装打标系统.Tests
                     form.Show();
                     Ui.Type(form, "textEdit1", type == "KTX" ? pallet + "C" : pallet);
                     Assert.Empty(Ui.Answering(() => form.buda.PerformClick()));
-                    Assert.NotNull(Ui.TakePreview());
+                    Assert.IsType(type == "KTX" ? typeof(katongxiang) : typeof(zhanban), Ui.TakePreview());
                 }
             }
         }

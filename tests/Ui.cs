@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraReports.UI;
 
 namespace 包装打标系统.Tests
 {
@@ -65,17 +66,14 @@ namespace 包装打标系统.Tests
         }
 
         /// <summary>
-        /// The preview window that a reprint opened, closed again after its title is read.
+        /// The report of the preview window that a reprint opened; the window is closed again.
         /// </summary>
-        public static Form TakePreview()
+        public static XtraReport TakePreview()
         {
             Application.DoEvents();
-            Form preview = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "PrintPreviewFormEx");
-            if (preview != null)
-            {
-                preview.Close();
-            }
-            return preview;
+            PrintPreviewFormEx preview = Application.OpenForms.OfType<PrintPreviewFormEx>().Last();
+            preview.Close();
+            return preview.Report;
         }
 
         /// <summary>

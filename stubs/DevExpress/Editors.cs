@@ -189,8 +189,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemComboBox Properties { get; }
-
-        public object EditValue { get { return Text; } set { Text = value == null ? "" : Convert.ToString(value); } }
     }
 
     /// <summary>A Button with its image left of the text.</summary>

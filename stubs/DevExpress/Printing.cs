@@ -26,8 +26,6 @@ namespace DevExpress.XtraPrinting
             Left = left; Right = right; Top = top; Bottom = bottom; Dpi = dpi;
         }
 
-        public PaddingInfo(int left, int right, int top, int bottom) : this(left, right, top, bottom, 100f) { }
-
         public int Left { get; set; }
         public int Right { get; set; }
         public int Top { get; set; }
@@ -39,7 +37,6 @@ namespace DevExpress.XtraPrinting
     public class PrintingSystemBase
     {
         public bool ShowMarginsWarning { get; set; } = true;
-        public bool ShowPrintStatusDialog { get; set; } = true;
     }
 }
 
@@ -56,8 +53,6 @@ namespace DevExpress.XtraPrinting.BarCode
         Version21, Version22, Version23, Version24, Version25, Version26, Version27, Version28, Version29, Version30,
         Version31, Version32, Version33, Version34, Version35, Version36, Version37, Version38, Version39, Version40
     }
-
-    public enum QRCodeErrorCorrectionLevel { L, M, Q, H }
 
     /// <summary>A symbology: turns text into a matrix of modules (one row for linear codes).</summary>
     public abstract class BarCodeGeneratorBase
@@ -92,18 +87,15 @@ namespace DevExpress.XtraPrinting.BarCode
     {
         public QRCodeCompactionMode CompactionMode { get; set; } = QRCodeCompactionMode.AlphaNumeric;
         public QRCodeVersion Version { get; set; } = QRCodeVersion.AutoVersion;
-        public QRCodeErrorCorrectionLevel ErrorCorrectionLevel { get; set; } = QRCodeErrorCorrectionLevel.M;
 
         internal override bool IsTwoDimensional { get { return true; } }
 
         internal override BitMatrix Encode(string text)
         {
-            var levels = new[] { ZXing.QrCode.Internal.ErrorCorrectionLevel.L, ZXing.QrCode.Internal.ErrorCorrectionLevel.M,
-                                 ZXing.QrCode.Internal.ErrorCorrectionLevel.Q, ZXing.QrCode.Internal.ErrorCorrectionLevel.H };
             var hints = new Dictionary<EncodeHintType, object>
             {
                 { EncodeHintType.CHARACTER_SET, "UTF-8" },
-                { EncodeHintType.ERROR_CORRECTION, levels[(int)ErrorCorrectionLevel] },
+                { EncodeHintType.ERROR_CORRECTION, ZXing.QrCode.Internal.ErrorCorrectionLevel.M },
             };
             if (Version != QRCodeVersion.AutoVersion)
             {
