@@ -16,7 +16,7 @@ namespace 包装打标系统.Tests
             main = new MainForm();
             main.Show();
             main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "彩盒标签打印").PerformClick();
-            CHDY screen = main.MdiChildren.OfType<CHDY>().SingleOrDefault() ?? Application.OpenForms.OfType<CHDY>().Last();
+            CHDY screen = Application.OpenForms.OfType<CHDY>().Last();
             Ui.Find<ComboBoxEdit>(screen, "comboBoxEdit1").SelectedItem = "PDF";
             return screen;
         }

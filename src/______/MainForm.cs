@@ -21,17 +21,17 @@ namespace 包装打标系统
             this.dockPanel1.Theme = new PlainTheme();
             MenuStrip menu = new MenuStrip();
             menu.Items.Add("彩盒标签打印", null, (s, e) => new CHDY().Show(this.dockPanel1, DockState.Document));
-            menu.Items.Add(Menu("卡通箱/栈板",
+            menu.Items.Add(SubMenu("卡通箱/栈板",
                 Item("卡通箱作废", () => CreateKTX_A("KTX", false)),
                 Item("栈板作废", () => CreateKTX_A("ZB", false)),
                 Item("卡通箱补打", () => CreateKTX_A("KTX", true)),
                 Item("栈板补打", () => CreateKTX_A("ZB", true))));
-            menu.Items.Add(Menu("XM卡通箱/栈板",
+            menu.Items.Add(SubMenu("XM卡通箱/栈板",
                 Item("卡通箱作废", () => CreateKTXZX_XM_A("KTX", false)),
                 Item("栈板作废", () => CreateKTXZX_XM_A("ZB", false)),
                 Item("卡通箱补打", () => CreateKTXZX_XM_A("KTX", true)),
                 Item("栈板补打", () => CreateKTXZX_XM_A("ZB", true))));
-            menu.Items.Add(Menu("调整",
+            menu.Items.Add(SubMenu("调整",
                 Item("装箱调整", () => CreateKTX_ZXTZ("KTX")),
                 Item("装板调整", () => CreateKTX_ZXTZ("ZB"))));
             this.Controls.Add(this.dockPanel1);
@@ -39,7 +39,7 @@ namespace 包装打标系统
             this.MainMenuStrip = menu;
         }
 
-        private static ToolStripMenuItem Menu(string text, params ToolStripItem[] items)
+        private static ToolStripMenuItem SubMenu(string text, params ToolStripItem[] items)
         {
             ToolStripMenuItem menu = new ToolStripMenuItem(text);
             menu.DropDownItems.AddRange(items);

@@ -1,7 +1,7 @@
 // Stand-in for a DockPanelSuite theme package (ThemeVS2003/2005/2012/2013/2015), which no
 // registry serves: a minimal theme that only lets the docking panel show its content.
-// Tabs and captions are plain text in rectangles; no animation, icons or drag indicators.
-using System;
+// Tabs and captions are plain text in rectangles; no animation, icons, drag indicators or
+// auto-hide tabs. Set it on the DockPanel before any content is shown.
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -50,7 +50,7 @@ namespace WeifenLuo.WinFormsUI.Docking
             public FloatWindow CreateFloatWindow(DockPanel dockPanel, DockPane pane) { return new Float(dockPanel, pane); }
             public FloatWindow CreateFloatWindow(DockPanel dockPanel, DockPane pane, Rectangle bounds) { return new Float(dockPanel, pane, bounds); }
             public DockPane.SplitterControlBase CreateSplitterControl(DockPane pane) { return new DockPane.SplitterControlBase(pane); }
-            public SplitterBase CreateSplitterControl(ISplitterHost host) { return new Splitter(host); }
+            public SplitterBase CreateSplitterControl(ISplitterHost host) { return new SplitterBase(); }
             public DockPanel.DockDragHandler.DockIndicator CreateDockIndicator(DockPanel.DockDragHandler handler) { return new DockPanel.DockDragHandler.DockIndicator(handler); }
             public DockOutlineBase CreateDockOutline() { return new Outline(); }
             public DockPanel.IPaneIndicator CreatePaneIndicator(ThemeBase theme) { return new Indicator(); }
@@ -80,6 +80,18 @@ namespace WeifenLuo.WinFormsUI.Docking
         private sealed class Strip : DockPaneStripBase
         {
             public Strip(DockPane pane) : base(pane) { }
+
+            // A left click activates the clicked tab's content (the base handler, not called, would
+            // also start tab dragging). Under Mono the panel's focus tracking is off and
+            // DockPanel.ActiveDocument is only refreshed by ResumeLayout, hence the Suspend/Resume.
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                int index = HitTest(e.Location);
+                if (e.Button != MouseButtons.Left || index < 0) return;
+                DockPane.DockPanel.SuspendLayout(true);
+                Tabs[index].Content.DockHandler.Activate();
+                DockPane.DockPanel.ResumeLayout(true, true);
+            }
 
             protected override int MeasureHeight() { return Font.Height + 8; }
             protected override void EnsureTabVisible(IDockContent content) { }
@@ -137,7 +149,8 @@ namespace WeifenLuo.WinFormsUI.Docking
             protected override void OnPaint(PaintEventArgs e)
             {
                 e.Graphics.Clear(DockPane.IsActivated ? SystemColors.ActiveCaption : SystemColors.InactiveCaption);
-                TextRenderer.DrawText(e.Graphics, DockPane.CaptionText, Font, ClientRectangle, SystemColors.ControlText,
+                Rectangle r = new Rectangle(4, 0, Width - 4, Height);
+                TextRenderer.DrawText(e.Graphics, DockPane.CaptionText, Font, r, SystemColors.ControlText,
                     TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
             }
 
@@ -151,11 +164,13 @@ namespace WeifenLuo.WinFormsUI.Docking
             protected override int MeasureHeight() { return 0; }
             protected override Rectangle GetTabBounds(Tab tab) { return Rectangle.Empty; }
             protected override IDockContent HitTest(Point point) { return null; }
-        }
 
-        private sealed class Splitter : SplitterBase
-        {
-            public Splitter(ISplitterHost host) { }
+            // The panel sizes this strip over its whole area and relies on an empty Region to
+            // keep it out of the way; Mono ignores Region on child controls, so stay zero-sized.
+            protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+            {
+                base.SetBoundsCore(0, 0, 0, 0, specified);
+            }
         }
 
         private sealed class Outline : DockOutlineBase
