@@ -36,9 +36,10 @@ namespace 包装打标系统.Tests
         public void AMalformedRecipientIsLoggedInsteadOfSent()
         {
             string subject = Guid.NewGuid().ToString("N");
+            string logFile = Path.Combine(ClassTools.GetLogPath(), "WMS_log.txt");
+            int before = File.Exists(logFile) ? File.ReadAllText(logFile).Length : 0;
             CommFunc.SendMail(subject, "body", "line@localhost", new List<string> { "not an address" }, new List<string>(), new List<string>());
-            string log = File.ReadAllText(Path.Combine(ClassTools.GetLogPath(), "WMS_log.txt"));
-            Assert.Contains("郵件發送失敗", log);
+            Assert.Contains("郵件發送失敗", File.ReadAllText(logFile).Substring(before));
             Assert.DoesNotContain(Directory.GetFiles(Path.Combine(Environment.GetEnvironmentVariable("MAIL_DIR"), "new")), f => File.ReadAllText(f).Contains(subject));
         }
     }
