@@ -29,9 +29,8 @@ namespace 包装打标系统.Tests
         {
             DbHelperSQL.ExecuteSql("INSERT INTO MT_barcode (barcode, Pcode, ptype, pname, pcolor, mbarcode, Mcreate_by, zxgg, NW, GW, dbarcode, dcreate_by, out_by) " +
                 "VALUES (@barcode, '20000A00084', 'X3U', '声波电动牙刷', '红色', @carton, @by, '218*272*330', '5.2', '6.0', @pallet, @pby, @out)",
-                new SqlParameter("@barcode", barcode), new SqlParameter("@carton", (object)carton ?? DBNull.Value),
-                new SqlParameter("@by", carton == null ? (object)DBNull.Value : "packer"), new SqlParameter("@pallet", (object)pallet ?? DBNull.Value),
-                new SqlParameter("@pby", pallet == null ? (object)DBNull.Value : "packer"), new SqlParameter("@out", (object)outBy ?? DBNull.Value));
+                new SqlParameter("@barcode", barcode), new SqlParameter("@carton", carton), new SqlParameter("@by", carton == null ? null : "packer"),
+                new SqlParameter("@pallet", pallet), new SqlParameter("@pby", pallet == null ? null : "packer"), new SqlParameter("@out", outBy));
         }
 
         public static DataRowCollection Rows(string sql, params SqlParameter[] parameters)
