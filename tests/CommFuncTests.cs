@@ -18,6 +18,10 @@ namespace 包装打标系统.Tests
             Assert.False(CommFunc.IsDate("2023-1-10"));
             Assert.False(CommFunc.IsDate("1899-12-31"));
             Assert.True(CommFunc.IsDate("2023/12/31"));
+            Assert.False(CommFunc.IsDate("2024-05"));
+            Assert.False(CommFunc.IsDate("2024-ab-01"));
+            Assert.False(CommFunc.IsDate("2024-01-xy"));
+            Assert.False(CommFunc.IsDate("abcd-01-01"));
             string text;
             Assert.True(CommFunc.GetDateString('2', "2023-01-15", 0, out text));
             Assert.Equal("2023-01-15", text);

@@ -37,16 +37,17 @@ namespace 包装打标系统.Tests
         [Fact]
         public void CartonLabelCarriesItsUnitsInTheQRCodeAndItsProductFields()
         {
+            // A full carton of ten units: its QR text outgrows a fixed small QR version.
             string carton = TestData.Unique("KTX");
-            TestData.Unit(carton + "1", carton);
-            TestData.Unit(carton + "2", carton);
+            string[] units = Enumerable.Range(0, 10).Select(i => carton + i).ToArray();
+            foreach (string unit in units) TestData.Unit(unit, carton);
             katongxiang report = new katongxiang(carton);
             string qr = Decode(report, BarcodeFormat.QR_CODE).Single();
             Assert.StartsWith("卡通箱箱号：" + carton + "\r\n品名：声波电动牙刷\r\n", qr);
-            Assert.Contains("装箱数量：2pcs", qr);
-            Assert.Contains(carton + "1  " + carton + "2  ", qr);
+            Assert.Contains("装箱数量：10pcs", qr);
+            Assert.Contains(string.Join("  ", units) + "  ", qr);
             string[] labels = Controls<XRLabel>(report).Select(l => l.Text).ToArray();
-            Assert.Subset(new HashSet<string>(labels), new HashSet<string> { "20000A00084", "声波电动牙刷", "X3U", "红色", "2PCS", "218*272*330mm", "5.2KG", "6.0KG" });
+            Assert.Subset(new HashSet<string>(labels), new HashSet<string> { "20000A00084", "声波电动牙刷", "X3U", "红色", "10PCS", "218*272*330mm", "5.2KG", "6.0KG" });
         }
 
         [Fact]

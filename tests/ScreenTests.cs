@@ -67,6 +67,20 @@ namespace 包装打标系统.Tests
         }
 
         [Fact]
+        public void AKnownCodeForAMissingPrinterIsReportedAndTheScreenStays()
+        {
+            MainForm main;
+            CHDY screen = OpenFromMainWindow(out main);
+            string code = TestData.Unique("X3URD0CCD");
+            TestData.Unit(code);
+            Ui.Find<ComboBoxEdit>(screen, "comboBoxEdit1").Text = "NOPRINTER";
+
+            Assert.Single(Ui.Answering(() => Scan(screen, code)));
+            Assert.Equal("", Ui.Find<MemoEdit>(screen, "memoEdit1").Text.Trim());
+            main.Close();
+        }
+
+        [Fact]
         public void AShortOrUnknownCodeShowsTheErrorLabel()
         {
             MainForm main;

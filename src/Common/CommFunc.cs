@@ -48,7 +48,7 @@ namespace Common
             // Checks layout only: four year characters, a hyphen, two month characters, a hyphen
             // and two day characters, each part with a limited first character. It does not check
             // that the day exists in that month.
-            Regex regex = new Regex(@"^[1|2][\d+]{3}-[0-1][\d+]-[0-3][\d+]$");
+            Regex regex = new Regex(@"^[12]\d{3}-[01]\d-[0-3]\d$");
 
             return regex.IsMatch(dateString);
         }
@@ -82,20 +82,25 @@ namespace Common
             strTempYear = strInput.Substring(0, strInput.IndexOf(strDateFormat));
             // The year must be exactly four characters, and the month and day exactly two, so a
             // one-digit month or day fails.
-            if (strTempYear.Length != 4)
+            if (strTempYear.Length != 4 || !short.TryParse(strTempYear, out short year))
             {
                 return false;
             }
             strInput = strInput.Substring(strInput.IndexOf(strDateFormat) + 1);
+            // Without a second separator there is no day, so the text is no date.
+            if (strInput.IndexOf(strDateFormat) < 0)
+            {
+                return false;
+            }
             strTempMonth = strInput.Substring(0, strInput.IndexOf(strDateFormat));
-            if (strTempMonth.Length != 2 || Convert.ToInt16(strTempMonth) > 12)
+            if (strTempMonth.Length != 2 || !short.TryParse(strTempMonth, out short month) || month > 12)
             {
                 return false;
             }
             strInput = strInput.Substring(strInput.IndexOf(strDateFormat) + 1);
 
             strTempDay = strInput;
-            if (strTempDay.Length != 2 || Convert.ToInt16(strTempDay) > 31)
+            if (strTempDay.Length != 2 || !short.TryParse(strTempDay, out short day) || day > 31)
             {
                 return false;
             }

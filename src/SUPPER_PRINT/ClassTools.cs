@@ -41,7 +41,7 @@ namespace SUPPER_PRINT
             }
             finally
             {
-                sw.Close();
+                if (sw != null) sw.Close();
             }
 
         }
@@ -69,7 +69,7 @@ namespace SUPPER_PRINT
             }
             finally
             {
-                sw.Close();
+                if (sw != null) sw.Close();
             }
         }
          

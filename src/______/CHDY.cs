@@ -86,18 +86,27 @@ namespace 包装打标系统
                 // Known code: it is marked as printed and reprinted without being decoded.
                 if (query.Tables[0].Rows.Count > 0)
                 {
-                    DbHelperSQL.ExecuteSql("update MT_barcode set is_CHDY=1 where barcode=@barcode", new SqlParameter[] { new SqlParameter("@barcode", textEdit1.Text.Trim()) });
-                    //打印
-                    caihe cailhe = new  caihe(textEdit1.Text.Trim());
-                    cailhe.CreateDocument();
-                    cailhe.PrintingSystem.ShowMarginsWarning = false;
-                    cailhe.Print(comboBoxEdit1.Text.Trim());
-                    a5 = a4;
-                    a4 = a3;
-                    a3 = a2;
-                    a2 = a1;
-                    a1 = textEdit1.Text.Trim() + "|" + DateTime.Now.ToString();
-                     memoEdit1.Text = a1 + "\r\n" + a2 + "\r\n" + a3 + "\r\n" + a4 + "\r\n" + a5;
+                    // A failed update or print is shown to the operator instead of escaping the key handler.
+                    try
+                    {
+                        DbHelperSQL.ExecuteSql("update MT_barcode set is_CHDY=1 where barcode=@barcode", new SqlParameter[] { new SqlParameter("@barcode", textEdit1.Text.Trim()) });
+                        //打印
+                        caihe cailhe = new  caihe(textEdit1.Text.Trim());
+                        cailhe.CreateDocument();
+                        cailhe.PrintingSystem.ShowMarginsWarning = false;
+                        cailhe.Print(comboBoxEdit1.Text.Trim());
+                        cailhe.Dispose();
+                        a5 = a4;
+                        a4 = a3;
+                        a3 = a2;
+                        a2 = a1;
+                        a1 = textEdit1.Text.Trim() + "|" + DateTime.Now.ToString();
+                        memoEdit1.Text = a1 + "\r\n" + a2 + "\r\n" + a3 + "\r\n" + a4 + "\r\n" + a5;
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                 }
                 else
                 {
@@ -162,6 +171,7 @@ namespace 包装打标系统
                                     cailhe.CreateDocument();
                                     cailhe.PrintingSystem.ShowMarginsWarning = false;
                                     cailhe.Print(comboBoxEdit1.Text.Trim());
+                                    cailhe.Dispose();
                                     a5 = a4;
                                     a4 = a3;
                                     a3 = a2;
@@ -185,11 +195,12 @@ namespace 包装打标系统
                             }
                         }
 
-                        catch
+                        catch (Exception ex)
                         {
 
                             // Any exception from decoding, lookup, insert or printing ends here
-                            // with the same error label.
+                            // with the same error label, and is written to the log.
+                            ClassTools.WriteLog(ex.ToString());
                             labelControl4.Visible = true;
                         }
 

@@ -75,7 +75,7 @@ namespace 包装打标系统
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("作废失败！");
+                        MessageBox.Show("作废失败！" + ex.Message);
                     }
                 }
             }
@@ -110,7 +110,7 @@ namespace 包装打标系统
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("作废失败！");
+                        MessageBox.Show("作废失败！" + ex.Message);
                     }
                 }
             }

@@ -82,7 +82,7 @@ namespace DevExpress.XtraPrinting.BarCode
         }
     }
 
-    /// <summary>QR code carrying UTF-8 text. A version too small for the text grows to the smallest that fits.</summary>
+    /// <summary>QR code carrying UTF-8 text. Text too long for a fixed version is refused; AutoVersion takes the smallest that fits.</summary>
     public class QRCodeGenerator : BarCodeGeneratorBase
     {
         public QRCodeCompactionMode CompactionMode { get; set; } = QRCodeCompactionMode.AlphaNumeric;
@@ -97,12 +97,7 @@ namespace DevExpress.XtraPrinting.BarCode
                 { EncodeHintType.CHARACTER_SET, "UTF-8" },
                 { EncodeHintType.ERROR_CORRECTION, ZXing.QrCode.Internal.ErrorCorrectionLevel.M },
             };
-            if (Version != QRCodeVersion.AutoVersion)
-            {
-                hints[EncodeHintType.QR_VERSION] = (int)Version;
-                try { return Encode(BarcodeFormat.QR_CODE, text, hints); }
-                catch (Exception) { hints.Remove(EncodeHintType.QR_VERSION); }
-            }
+            if (Version != QRCodeVersion.AutoVersion) hints[EncodeHintType.QR_VERSION] = (int)Version;
             return Encode(BarcodeFormat.QR_CODE, text, hints);
         }
     }

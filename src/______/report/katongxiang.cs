@@ -323,7 +323,7 @@ namespace 包装打标系统.report
             this.xrBarCode1.ShowText = false;
             this.xrBarCode1.SizeF = new SizeF(403.3541f, 383.5403f);
             generator2.CompactionMode = QRCodeCompactionMode.Byte;
-            generator2.Version = QRCodeVersion.Version7;
+            generator2.Version = QRCodeVersion.AutoVersion;
             this.xrBarCode1.Symbology = generator2;
             this.xrBarCode1.Text = "卡通箱箱号：X3PROWJMKD0001  品名：素士声波电动牙刷 薄荷绿 标准版  型号：X3U  料号：20000A00084  装箱数量：10pcs  ";
             this.TopMargin.Dpi = 254f;
