@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraReports.UI;
 using Xunit;
 using 包装打标系统.report;
 
@@ -107,6 +108,21 @@ namespace 包装打标系统.Tests
             }
         }
 
+        /// <summary>
+        /// Reprints the code with the form's buda button, checks how many questions it asked and
+        /// returns the report that the preview shows.
+        /// </summary>
+        internal static XtraReport Reprint(Form form, string code, int questions)
+        {
+            using (form)
+            {
+                form.Show();
+                Ui.Type(form, "textEdit1", code);
+                Assert.Equal(questions, Ui.Answering(() => ((Button)Ui.Find<Control>(form, "buda")).PerformClick()).Count);
+                return Ui.TakePreview();
+            }
+        }
+
         [Fact]
         public void VoidingACartonClearsItsFields()
         {
@@ -152,16 +168,8 @@ namespace 包装打标系统.Tests
         {
             string pallet = TestData.Unique("ZB");
             TestData.Unit(pallet + "1", pallet + "C", pallet);
-            foreach (KTX_A form in new[] { MainForm.CreateKTX_A("KTX", true), MainForm.CreateKTX_A("ZB", true) })
-            {
-                using (form)
-                {
-                    form.Show();
-                    Ui.Type(form, "textEdit1", form.type == "KTX" ? pallet + "C" : pallet);
-                    Assert.Single(Ui.Answering(() => form.buda.PerformClick()));
-                    Assert.IsType(form.type == "KTX" ? typeof(katongxiang) : typeof(zhanban), Ui.TakePreview());
-                }
-            }
+            Assert.IsType<katongxiang>(Reprint(MainForm.CreateKTX_A("KTX", true), pallet + "C", 1));
+            Assert.IsType<zhanban>(Reprint(MainForm.CreateKTX_A("ZB", true), pallet, 1));
         }
     }
 
@@ -197,16 +205,8 @@ namespace 包装打标系统.Tests
         {
             string pallet = TestData.Unique("XZB");
             TestData.Unit(pallet + "1", pallet + "C", pallet);
-            foreach (KTXZX_XM_A form in new[] { MainForm.CreateKTXZX_XM_A("KTX", true), MainForm.CreateKTXZX_XM_A("ZB", true) })
-            {
-                using (form)
-                {
-                    form.Show();
-                    Ui.Type(form, "textEdit1", form.type == "KTX" ? pallet + "C" : pallet);
-                    Assert.Single(Ui.Answering(() => form.buda.PerformClick()));
-                    Assert.IsType(form.type == "KTX" ? typeof(XMZX) : typeof(XMZB), Ui.TakePreview());
-                }
-            }
+            Assert.IsType<XMZX>(KTX_ATests.Reprint(MainForm.CreateKTXZX_XM_A("KTX", true), pallet + "C", 1));
+            Assert.IsType<XMZB>(KTX_ATests.Reprint(MainForm.CreateKTXZX_XM_A("ZB", true), pallet, 1));
         }
     }
 
@@ -268,16 +268,8 @@ namespace 包装打标系统.Tests
         {
             string pallet = TestData.Unique("ZB");
             TestData.Unit(pallet + "1", pallet + "C", pallet);
-            foreach (string type in new[] { "KTX", "ZB" })
-            {
-                using (KTX_ZXTZ form = MainForm.CreateKTX_ZXTZ(type))
-                {
-                    form.Show();
-                    Ui.Type(form, "textEdit1", type == "KTX" ? pallet + "C" : pallet);
-                    Assert.Empty(Ui.Answering(() => form.buda.PerformClick()));
-                    Assert.IsType(type == "KTX" ? typeof(katongxiang) : typeof(zhanban), Ui.TakePreview());
-                }
-            }
+            Assert.IsType<katongxiang>(KTX_ATests.Reprint(MainForm.CreateKTX_ZXTZ("KTX"), pallet + "C", 0));
+            Assert.IsType<zhanban>(KTX_ATests.Reprint(MainForm.CreateKTX_ZXTZ("ZB"), pallet, 0));
         }
     }
 }
