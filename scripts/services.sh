@@ -30,6 +30,6 @@ start_smtp() {
 }
 
 start_sql() {
-    dotnet "$root/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll" "$1" "$2" "$root/src/______/db/schema.sql" &
+    dotnet "$root/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll" "$1" "$2" "$root/src/包装打标系统/db/schema.sql" &
     wait_port "$1"
 }

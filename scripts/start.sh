@@ -4,9 +4,9 @@
 set -eu
 . "$(dirname "$0")/services.sh"
 cd "$root"
-dotnet build -v q src/______/______.csproj
+dotnet build -v q src/包装打标系统/包装打标系统.csproj
 dotnet build -v q stubs/SqlServer/SqlServer.csproj
 start_printer
 pgrep -f "aiosmtpd.*127.0.0.1:2525" >/dev/null || start_smtp 2525 "$root/mail"
 pgrep -f "SqlServer.dll 1433" >/dev/null || start_sql 1433 "$root/wms.db"
-MONO_IOMAP=all mono src/______/bin/Debug/net48/包装打标系统.exe
+MONO_IOMAP=all mono src/包装打标系统/bin/Debug/net48/包装打标系统.exe
