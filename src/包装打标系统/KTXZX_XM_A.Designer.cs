@@ -53,7 +53,7 @@ namespace 包装打标系统
             this.zuofei.Size = new System.Drawing.Size(131, 55);
             this.zuofei.TabIndex = 2;
             this.zuofei.Text = "确认";
-            this.zuofei.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.zuofei.Click += new System.EventHandler(this.zuofei_Click);
             // 
             // simpleButton2
             // 
@@ -97,7 +97,7 @@ namespace 包装打标系统
             this.Name = "KTX_A";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "作废标签";
-            this.Load += new System.EventHandler(this.KTX_A_Load);
+            this.Load += new System.EventHandler(this.KTXZX_XM_A_Load);
             ((System.ComponentModel.ISupportInitialize)(this.textEdit1.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -33,7 +33,7 @@ namespace 包装打标系统
         /// code exists, it is not shipped, and for a carton it is not palletized. The first check
         /// that fails shows its message and leaves the table unchanged.
         /// </summary>
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void zuofei_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("确定作废输入的箱码？作废后将释放对应的产品信息！", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) { return; }
             DataSet dtb;
@@ -160,7 +160,7 @@ namespace 包装打标系统
             }
         }
 
-        private void KTX_A_Load(object sender, EventArgs e)
+        private void KTXZX_XM_A_Load(object sender, EventArgs e)
         {
 
         }

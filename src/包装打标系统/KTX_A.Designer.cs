@@ -53,7 +53,7 @@ namespace 包装打标系统
             this.zuofei.Size = new System.Drawing.Size(131, 55);
             this.zuofei.TabIndex = 2;
             this.zuofei.Text = "确认";
-            this.zuofei.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.zuofei.Click += new System.EventHandler(this.zuofei_Click);
             // 
             // simpleButton2
             // 

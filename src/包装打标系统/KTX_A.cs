@@ -32,7 +32,7 @@ namespace 包装打标系统
         /// Voids the code typed in textEdit1 after the user confirms. Each failed check shows a
         /// message and returns before any write, so a rejected code leaves MT_BARCODE unchanged.
         /// </summary>
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void zuofei_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("确定作废输入的箱码？作废后将释放对应的产品信息！", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) { return; }
             DataSet dtb;
