@@ -10,7 +10,6 @@ using System.Data;
 using System.Data.SqlClient;
 using SUPPER_PRINT;
 using System.Drawing.Printing;
-using System.Collections;
 using 包装打标系统.report;
 using DevExpress.XtraReports.UI;
 namespace 包装打标系统
@@ -42,9 +41,7 @@ namespace 包装打标系统
         /// </summary>
         private void CHDY_Load(object sender, EventArgs e)
         {
-            PrintDocument pd = new PrintDocument();
-            string defaultPrinter= pd.PrinterSettings.PrinterName;
-            foreach (string i in (IEnumerable)PrinterSettings.InstalledPrinters)
+            foreach (string i in PrinterSettings.InstalledPrinters)
             {
                 comboBoxEdit1.Properties.Items.Add(i);
 
@@ -91,11 +88,11 @@ namespace 包装打标系统
                     {
                         DbHelperSQL.ExecuteSql("update MT_barcode set is_CHDY=1 where barcode=@barcode", new SqlParameter[] { new SqlParameter("@barcode", textEdit1.Text.Trim()) });
                         //打印
-                        caihe cailhe = new  caihe(textEdit1.Text.Trim());
-                        cailhe.CreateDocument();
-                        cailhe.PrintingSystem.ShowMarginsWarning = false;
-                        cailhe.Print(comboBoxEdit1.Text.Trim());
-                        cailhe.Dispose();
+                        caihe rpt = new caihe(textEdit1.Text.Trim());
+                        rpt.CreateDocument();
+                        rpt.PrintingSystem.ShowMarginsWarning = false;
+                        rpt.Print(comboBoxEdit1.Text.Trim());
+                        rpt.Dispose();
                         a5 = a4;
                         a4 = a3;
                         a3 = a2;
@@ -167,11 +164,11 @@ namespace 包装打标系统
 
                                     // The insert has already run by this point, so a print failure
                                     // leaves the record in place and still shows the error label.
-                                    caihe cailhe = new caihe(textEdit1.Text.Trim());
-                                    cailhe.CreateDocument();
-                                    cailhe.PrintingSystem.ShowMarginsWarning = false;
-                                    cailhe.Print(comboBoxEdit1.Text.Trim());
-                                    cailhe.Dispose();
+                                    caihe rpt = new caihe(textEdit1.Text.Trim());
+                                    rpt.CreateDocument();
+                                    rpt.PrintingSystem.ShowMarginsWarning = false;
+                                    rpt.Print(comboBoxEdit1.Text.Trim());
+                                    rpt.Dispose();
                                     a5 = a4;
                                     a4 = a3;
                                     a3 = a2;

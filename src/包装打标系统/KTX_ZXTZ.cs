@@ -172,10 +172,10 @@ namespace 包装打标系统
                     MessageBox.Show("该箱码不存在！！");
                     return;
                 }
-                report.katongxiang content = new report.katongxiang(textEdit1.Text.Trim());
-              DevExpress.XtraReports.UI.ReportPrintTool content1 = new DevExpress.XtraReports.UI.ReportPrintTool(content);
-                content1.PrintingSystem.ShowMarginsWarning = false;
-                content1.ShowPreview();
+                report.katongxiang cartonReport = new report.katongxiang(textEdit1.Text.Trim());
+                DevExpress.XtraReports.UI.ReportPrintTool cartonPrint = new DevExpress.XtraReports.UI.ReportPrintTool(cartonReport);
+                cartonPrint.PrintingSystem.ShowMarginsWarning = false;
+                cartonPrint.ShowPreview();
                 return;
             }
             dataSet = DbHelperSQL.Query("select * from MT_BARCODE where Dbarcode='" + SqlValue(textEdit1.Text.Trim()) + "'");
@@ -184,10 +184,10 @@ namespace 包装打标系统
                 MessageBox.Show("该箱码不存在！！");
                 return;
             }
-            report.zhanban content2 = new report.zhanban(textEdit1.Text.Trim());
-            DevExpress.XtraReports.UI.ReportPrintTool content12 = new DevExpress.XtraReports.UI.ReportPrintTool(content2);
-            content12.PrintingSystem.ShowMarginsWarning = false;
-            content12.ShowPreview();
+            report.zhanban palletReport = new report.zhanban(textEdit1.Text.Trim());
+            DevExpress.XtraReports.UI.ReportPrintTool palletPrint = new DevExpress.XtraReports.UI.ReportPrintTool(palletReport);
+            palletPrint.PrintingSystem.ShowMarginsWarning = false;
+            palletPrint.ShowPreview();
         }
 
         protected override void Dispose(bool disposing)
@@ -201,7 +201,7 @@ namespace 包装打标系统
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(KTX_ZXTZ));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(KTX_ZXTZ));
             label1 = new Label();
             label2 = new Label();
             radioButton1 = new RadioButton();
@@ -251,7 +251,7 @@ namespace 包装打标系统
 			simpleButton2.Appearance.Font = new Font("Tahoma", 20f);
             simpleButton2.Appearance.Options.UseFont = true;
             simpleButton2.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
-            simpleButton2.Image = (System.Drawing.Image)componentResourceManager.GetObject("simpleButton2.Image");
+            simpleButton2.Image = (System.Drawing.Image)resources.GetObject("simpleButton2.Image");
             simpleButton2.Location = new Point(514, 238);
             simpleButton2.Name = "simpleButton2";
             simpleButton2.Size = new Size(131, 55);
@@ -261,7 +261,7 @@ namespace 包装打标系统
             zuofei.Appearance.Font = new Font("Tahoma", 20f);
             zuofei.Appearance.Options.UseFont = true;
             zuofei.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
-            zuofei.Image = (System.Drawing.Image)componentResourceManager.GetObject("zuofei.Image");
+            zuofei.Image = (System.Drawing.Image)resources.GetObject("zuofei.Image");
             zuofei.Location = new Point(113, 238);
             zuofei.Name = "zuofei";
             zuofei.Size = new Size(131, 55);
@@ -283,7 +283,7 @@ namespace 包装打标系统
             buda.Appearance.Font = new Font("Tahoma", 15f);
             buda.Appearance.Options.UseFont = true;
             buda.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
-            buda.Image = (System.Drawing.Image)componentResourceManager.GetObject("buda.Image");
+            buda.Image = (System.Drawing.Image)resources.GetObject("buda.Image");
             buda.Location = new Point(313, 238);
             buda.Name = "buda";
             buda.Size = new Size(131, 55);
