@@ -509,7 +509,6 @@ namespace Common
         public static int ConvertToFractionParent(float fNum)
         {
             //使用一个10的N次方作为 分母的初值 如果是小数就扩大10倍并记录 分母乘积，直到转换成整数，再计算公约数， 被公约数除得到结果，返回结果
-            float fOldNum = fNum;
             int iParse = 1;
             // Multiplies by 10 until the value is whole and keeps the same power of ten in iParse.
             // For 0.75, fNum ends at 75 and iParse at 100; dividing by their common divisor 25
@@ -523,7 +522,7 @@ namespace Common
             int iSourceNum = Convert.ToInt32(fNum);
             //最大公约数
             int iMaxNum = MaxCommonDivisor(iSourceNum, iParse);
-            int iDestParentNum, iDestSonNum; // 分子分母
+            int iDestParentNum; // 分母
 
             iDestParentNum = iParse / iMaxNum;
 
@@ -536,7 +535,6 @@ namespace Common
         public static int ConvertToFractionSon(float fNum)
         {
             //使用一个10的N次方作为 分母的初值 如果是小数就扩大10倍并记录 分母乘积，直到转换成整数，再计算公约数， 被公约数除得到结果，返回结果
-            float fOldNum = fNum;
             int iParse = 1;
             // Same scaling as ConvertToFractionParent, but this returns the reduced numerator, so
             // 0.75 gives 3.
@@ -549,7 +547,7 @@ namespace Common
             int iSourceNum = Convert.ToInt32(fNum);
             //最大公约数
             int iMaxNum = MaxCommonDivisor(iSourceNum, iParse);
-            int iDestParentNum, iDestSonNum; // 分子分母
+            int iDestSonNum; // 分子
 
             iDestSonNum = iSourceNum / iMaxNum;
 
@@ -565,7 +563,6 @@ namespace Common
         public static string ConvertToFraction(float fNum)
         {
             //使用一个10的N次方作为 分母的初值 如果是小数就扩大10倍并记录 分母乘积，直到转换成整数，再计算公约数， 被公约数除得到结果，返回结果
-            float fOldNum = fNum;
             int iParse = 1;
             while (Convert.ToInt32(fNum) != fNum)
             {
@@ -576,14 +573,13 @@ namespace Common
             int iSourceNum = Convert.ToInt32(fNum);
             //最大公约数
             int iMaxNum = MaxCommonDivisor(iSourceNum, iParse);
-            string iDestParentNum, iDestSonNum; // 分子分母
+            string iDestParentNum, iDestSonNum; // 分母分子
 
-            // iDestParentNum holds the numerator and iDestSonNum the denominator. So 0.75 gives
-            // "3/4", 3 gives "3/1" and 0 gives "0/1".
-            iDestParentNum = (iSourceNum / iMaxNum).ToString();
-            iDestSonNum = (iParse / iMaxNum).ToString();
+            // 0.75 gives "3/4", 3 gives "3/1" and 0 gives "0/1".
+            iDestSonNum = (iSourceNum / iMaxNum).ToString();
+            iDestParentNum = (iParse / iMaxNum).ToString();
 
-            return iDestParentNum + "/" + iDestSonNum; //返回字符串
+            return iDestSonNum + "/" + iDestParentNum; //返回字符串
         }
         /// <summary>
         /// 求两个数的最大公约数
