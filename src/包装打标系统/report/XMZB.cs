@@ -10,7 +10,7 @@ namespace 包装打标系统.report
     using System.Drawing.Printing;
 
     /// <summary>
-    /// Unit label, drawn rotated 90°. The page is 800 x 1040 tenths of a millimetre, so 80 x 104
+    /// XM pallet label, drawn rotated 90°. The page is 800 x 1040 tenths of a millimetre, so 80 x 104
     /// mm.
     /// </summary>
     public class XMZB : XtraReport
@@ -159,7 +159,7 @@ namespace 包装打标系统.report
             this.xrBarCode1.LocationFloat = new DevExpress.Utils.PointFloat(670.3541f, 70.49988f);
             this.xrBarCode1.Module = 5.08f;
             this.xrBarCode1.Name = "xrBarCode1";
-            this.xrBarCode1.Padding = new PaddingInfo(0, 0, 0x18, 0x18, 254f);
+            this.xrBarCode1.Padding = new PaddingInfo(0, 0, 24, 24, 254f);
             this.xrBarCode1.ShowText = false;
             this.xrBarCode1.SizeF = new SizeF(104.6459f, 930f);
             this.xrBarCode1.StylePriority.UseFont = false;
@@ -190,7 +190,7 @@ namespace 包装打标系统.report
             this.Dpi = 254f;
             this.Font = new Font("Arial Narrow", 15.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.Margins = new Margins(0, 0, 0, 4);
-            base.PageHeight = 0x410;
+            base.PageHeight = 1040;
             base.PageWidth = 800;
             base.PaperKind = PaperKind.Custom;
             base.ReportUnit = ReportUnit.TenthsOfAMillimeter;

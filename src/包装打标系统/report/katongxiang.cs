@@ -98,7 +98,7 @@ namespace 包装打标系统.report
         {
             Code128Generator generator = new Code128Generator();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(katongxiang));
-            QRCodeGenerator generator2 = new QRCodeGenerator();
+            QRCodeGenerator qrCodeGenerator = new QRCodeGenerator();
             this.Detail = new DetailBand();
             this.xrLine5 = new XRLine();
             this.xrLine4 = new XRLine();
@@ -127,8 +127,7 @@ namespace 包装打标系统.report
             this.TopMargin = new TopMarginBand();
             this.BottomMargin = new BottomMarginBand();
             ((ISupportInitialize) this).BeginInit();
-            XRControl[] controls = new XRControl[] { this.xrLine5, this.xrLine4, this.xrLine3, this.xrLine2, this.xrBarCode2, this.xrLabel16, this.xrLabel15, this.xrLabel14, this.xrLabel13, this.xrLabel12, this.xrLabel11, this.xrLabel10, this.xrLabel4, this.xrLine1, this.xrLabel9, this.xrLabel2, this.xrLabel7, this.xrLabel8, this.xrLabel6, this.xrLabel5, this.xrLabel1, this.xrLabel3, this.xrPictureBox1, this.xrBarCode1 };
-            this.Detail.Controls.AddRange(controls);
+            this.Detail.Controls.AddRange(new XRControl[] { this.xrLine5, this.xrLine4, this.xrLine3, this.xrLine2, this.xrBarCode2, this.xrLabel16, this.xrLabel15, this.xrLabel14, this.xrLabel13, this.xrLabel12, this.xrLabel11, this.xrLabel10, this.xrLabel4, this.xrLine1, this.xrLabel9, this.xrLabel2, this.xrLabel7, this.xrLabel8, this.xrLabel6, this.xrLabel5, this.xrLabel1, this.xrLabel3, this.xrPictureBox1, this.xrBarCode1 });
             this.Detail.Dpi = 254f;
             this.Detail.HeightF = 927.545f;
             this.Detail.Name = "Detail";
@@ -174,7 +173,7 @@ namespace 包装打标系统.report
             this.xrBarCode2.Text = "C00X3UWHJMKG0001";
             this.xrBarCode2.TextAlignment = TextAlignment.MiddleCenter;
             this.xrLabel16.Dpi = 254f;
-            this.xrLabel16.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.xrLabel16.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.xrLabel16.LocationFloat = new PointFloat(585.0621f, 630.8958f);
             this.xrLabel16.Name = "xrLabel16";
             this.xrLabel16.Padding = new PaddingInfo(5, 5, 0, 0, 254f);
@@ -182,7 +181,7 @@ namespace 包装打标系统.report
             this.xrLabel16.StylePriority.UseFont = false;
             this.xrLabel16.Text = "QTY:";
             this.xrLabel15.Dpi = 254f;
-            this.xrLabel15.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.xrLabel15.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.xrLabel15.LocationFloat = new PointFloat(460.7081f, 630.8958f);
             this.xrLabel15.Name = "xrLabel15";
             this.xrLabel15.Padding = new PaddingInfo(5, 5, 0, 0, 254f);
@@ -190,7 +189,7 @@ namespace 包装打标系统.report
             this.xrLabel15.StylePriority.UseFont = false;
             this.xrLabel15.Text = "G.W:";
             this.xrLabel14.Dpi = 254f;
-            this.xrLabel14.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.xrLabel14.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.xrLabel14.LocationFloat = new PointFloat(233.3125f, 630.8958f);
             this.xrLabel14.Name = "xrLabel14";
             this.xrLabel14.Padding = new PaddingInfo(5, 5, 0, 0, 254f);
@@ -198,7 +197,7 @@ namespace 包装打标系统.report
             this.xrLabel14.StylePriority.UseFont = false;
             this.xrLabel14.Text = "QTY:";
             this.xrLabel13.Dpi = 254f;
-            this.xrLabel13.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.xrLabel13.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.xrLabel13.LocationFloat = new PointFloat(105.5625f, 630.8958f);
             this.xrLabel13.Name = "xrLabel13";
             this.xrLabel13.Padding = new PaddingInfo(5, 5, 0, 0, 254f);
@@ -206,7 +205,7 @@ namespace 包装打标系统.report
             this.xrLabel13.StylePriority.UseFont = false;
             this.xrLabel13.Text = "N.W:";
             this.xrLabel12.Dpi = 254f;
-            this.xrLabel12.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.xrLabel12.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.xrLabel12.LocationFloat = new PointFloat(585.0621f, 535.6458f);
             this.xrLabel12.Name = "xrLabel12";
             this.xrLabel12.Padding = new PaddingInfo(5, 5, 0, 0, 254f);
@@ -214,7 +213,7 @@ namespace 包装打标系统.report
             this.xrLabel12.StylePriority.UseFont = false;
             this.xrLabel12.Text = "218*272*330mm";
             this.xrLabel11.Dpi = 254f;
-            this.xrLabel11.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.xrLabel11.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.xrLabel11.LocationFloat = new PointFloat(460.7081f, 535.6458f);
             this.xrLabel11.Name = "xrLabel11";
             this.xrLabel11.Padding = new PaddingInfo(5, 5, 0, 0, 254f);
@@ -222,7 +221,7 @@ namespace 包装打标系统.report
             this.xrLabel11.StylePriority.UseFont = false;
             this.xrLabel11.Text = "DIM:";
             this.xrLabel10.Dpi = 254f;
-            this.xrLabel10.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.xrLabel10.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.xrLabel10.LocationFloat = new PointFloat(233.3125f, 535.6458f);
             this.xrLabel10.Name = "xrLabel10";
             this.xrLabel10.Padding = new PaddingInfo(5, 5, 0, 0, 254f);
@@ -230,7 +229,7 @@ namespace 包装打标系统.report
             this.xrLabel10.StylePriority.UseFont = false;
             this.xrLabel10.Text = "QTY:";
             this.xrLabel4.Dpi = 254f;
-            this.xrLabel4.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.xrLabel4.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.xrLabel4.LocationFloat = new PointFloat(105.5625f, 535.6458f);
             this.xrLabel4.Name = "xrLabel4";
             this.xrLabel4.Padding = new PaddingInfo(5, 5, 0, 0, 254f);
@@ -322,9 +321,9 @@ namespace 包装打标系统.report
             this.xrBarCode1.Padding = new PaddingInfo(25, 25, 0, 0, 254f);
             this.xrBarCode1.ShowText = false;
             this.xrBarCode1.SizeF = new SizeF(403.3541f, 383.5403f);
-            generator2.CompactionMode = QRCodeCompactionMode.Byte;
-            generator2.Version = QRCodeVersion.AutoVersion;
-            this.xrBarCode1.Symbology = generator2;
+            qrCodeGenerator.CompactionMode = QRCodeCompactionMode.Byte;
+            qrCodeGenerator.Version = QRCodeVersion.AutoVersion;
+            this.xrBarCode1.Symbology = qrCodeGenerator;
             this.xrBarCode1.Text = "卡通箱箱号：X3PROWJMKD0001  品名：素士声波电动牙刷 薄荷绿 标准版  型号：X3U  料号：20000A00084  装箱数量：10pcs  ";
             this.TopMargin.Dpi = 254f;
             this.TopMargin.HeightF = 0f;
@@ -343,7 +342,7 @@ namespace 包装打标系统.report
             this.Font = new Font("宋体", 15f);
             base.Margins = new Margins(0, 0, 0, 0);
             base.PageHeight = 950;
-            base.PageWidth = 0x41a;
+            base.PageWidth = 1050;
             base.PaperKind = PaperKind.Custom;
             base.ReportUnit = ReportUnit.TenthsOfAMillimeter;
             base.Version = "15.2";

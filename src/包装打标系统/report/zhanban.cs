@@ -62,7 +62,7 @@ namespace 包装打标系统.report
             this.Detail.Padding = new PaddingInfo(0, 0, 0, 0, 254f);
             this.Detail.TextAlignment = TextAlignment.TopLeft;
             this.xrLabel1.Dpi = 254f;
-            this.xrLabel1.Font = new Font("宋体", 26.25f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.xrLabel1.Font = new Font("宋体", 26.25f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.xrLabel1.LocationFloat = new DevExpress.Utils.PointFloat(43.52084f, 10.58333f);
             this.xrLabel1.Name = "xrLabel1";
             this.xrLabel1.Padding = new PaddingInfo(5, 5, 0, 0, 254f);
@@ -96,7 +96,7 @@ namespace 包装打标系统.report
             this.BottomMargin.Padding = new PaddingInfo(0, 0, 0, 0, 254f);
             this.BottomMargin.TextAlignment = TextAlignment.TopLeft;
             this.xrLabel2.Dpi = 254f;
-            this.xrLabel2.Font = new Font("宋体", 26.25f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.xrLabel2.Font = new Font("宋体", 26.25f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.xrLabel2.LocationFloat = new DevExpress.Utils.PointFloat(43.52084f, 130.8542f);
             this.xrLabel2.Name = "xrLabel2";
             this.xrLabel2.Padding = new PaddingInfo(5, 5, 0, 0, 254f);
@@ -112,7 +112,7 @@ namespace 包装打标系统.report
             this.Font = new Font("Arial Narrow", 15.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.Margins = new Margins(0, 0, 0, 3);
             base.PageHeight = 950;
-            base.PageWidth = 0x41a;
+            base.PageWidth = 1050;
             base.PaperKind = PaperKind.Custom;
             base.ReportUnit = ReportUnit.TenthsOfAMillimeter;
             base.Version = "15.2";
