@@ -23,9 +23,9 @@ namespace 包装打标系统.report
                 // Row i fills xrBarCode(i+2), so rows map to xrBarCode2 through xrBarCode21; the
                 // query must return at most twenty rows.
                 string s = "xrBarCode" + (i+2).ToString();
-                object barcodes = this.GetType().GetField(s, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase).GetValue(this);
-                ((XRBarCode)barcodes).Visible = true;
-                ((XRBarCode)barcodes).Text = ds.Tables[0].Rows[i][0].ToString();
+                XRBarCode unitBarCode = (XRBarCode)this.GetType().GetField(s, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase).GetValue(this);
+                unitBarCode.Visible = true;
+                unitBarCode.Text = ds.Tables[0].Rows[i][0].ToString();
             }
         }
     }
